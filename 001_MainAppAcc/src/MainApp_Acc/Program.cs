@@ -1,0 +1,43 @@
+namespace MainApp_Acc
+{
+    using System;
+    using System.Diagnostics;
+    using System.Windows.Forms;
+
+    internal class Program
+    {
+        private static Process[] processes;
+
+        [STAThread]
+        private static void Main(string[] args)
+        {
+            // The name match counts this process too, so two or more entries means another copy is
+            // already running.
+            processes = Process.GetProcessesByName("MainApp_Acc");
+            Process currentProcess = Process.GetCurrentProcess();
+            if (processes.Length >= 2)
+            {
+                foreach (Process process2 in Process.GetProcesses())
+                {
+                    // Matching is by name prefix, so any process whose name begins with this text
+                    // is also closed, while this one is spared by its Id.
+                    if (process2.ProcessName.StartsWith("MainApp_Acc") && (process2.Id != currentProcess.Id))
+                    {
+                        process2.Kill();
+                    }
+                }
+            }
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            // Only the first argument is used; an empty string stands for no argument.
+            if (args.Length > 0)
+            {
+                Application.Run(new Main_Form(args[0]));
+            }
+            else
+            {
+                Application.Run(new Main_Form(""));
+            }
+        }
+    }
+}
