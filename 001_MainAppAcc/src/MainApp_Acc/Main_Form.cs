@@ -11,6 +11,7 @@ using System.Timers;
 using Windows7.Sensors;
 using Windows7.Sensors.Sensors;
 using Windows7.Sensors.Sensors.Motion;
+using PopUpApp_Acc;
 
 namespace MainApp_Acc
 {

@@ -80,7 +80,8 @@ namespace PopUpApp_Acc
 
         private void Form1_Load(object sender, EventArgs e)
         {
-            this.Hide();
+            // Hidden once the show that loads the form is done; a Hide() here is undone by it.
+            this.BeginInvoke(new MethodInvoker(this.Hide));
             this.ShowInTaskbar = false;
         }
         //---------------------------------------------------------------------------------
