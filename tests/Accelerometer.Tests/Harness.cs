@@ -25,11 +25,24 @@ namespace Accelerometer.Tests
         /// </summary>
         public static void Reset(string reading, bool tablet)
         {
-            File.WriteAllText(SensorFile, reading + "\n");
+            WriteSensor(reading + "\n", FileMode.Create);
             File.WriteAllText(TabletFile, tablet ? "1" : "0");
             Environment.SetEnvironmentVariable("ACC_SENSOR_FILE", SensorFile);
             Environment.SetEnvironmentVariable("ACC_TABLET_FILE", TabletFile);
             Registry.CurrentUser.DeleteSubKeyTree(Magneto, false);
+        }
+
+        /// <summary>
+        /// Writes the sensor file sharing it for reading and writing. Mono keeps the sharing of the
+        /// first opener while anyone holds the file, so after a writer that shares only reading, a
+        /// reader that opened the file during that write gets the next writer refused.
+        /// </summary>
+        public static void WriteSensor(string lines, FileMode mode)
+        {
+            using (StreamWriter writer = new StreamWriter(new FileStream(SensorFile, mode, FileAccess.Write, FileShare.ReadWrite)))
+            {
+                writer.Write(lines);
+            }
         }
 
         public static string Stored()

@@ -137,19 +137,10 @@ namespace Accelerometer.Tests
         {
             Harness.Reset("0.5 -1 0.25", false);
             Main_Form form = Open("");
-            Label ax = Harness.Get<Label>(form, "AX");
-            Assert.True(Harness.PumpUntil(() => ax.Text == "0.50g", 3000));
-            Assert.Equal("-1.00g", Harness.Get<Label>(form, "AY").Text);
-            Assert.Equal("0.25g", Harness.Get<Label>(form, "AZ").Text);
-            Assert.Equal(2500, Harness.Get<ProgressBar>(form, "barra_V_X").Value);
-            Assert.Equal(1000, Harness.Get<ProgressBar>(form, "barra_V_Y").Value);
-            Assert.Equal(2250, Harness.Get<ProgressBar>(form, "barra_V_Z").Value);
+            AssertShows("0.50g -1.00g 0.25g 2500 1000 2250", form);
 
-            File.AppendAllText(Harness.SensorFile, "2.5 -3 1\n");
-            Assert.True(Harness.PumpUntil(() => ax.Text == "2.50g", 3000));
-            Assert.Equal(2500, Harness.Get<ProgressBar>(form, "barra_V_X").Value);
-            Assert.Equal(1000, Harness.Get<ProgressBar>(form, "barra_V_Y").Value);
-            Assert.Equal(3000, Harness.Get<ProgressBar>(form, "barra_V_Z").Value);
+            Harness.WriteSensor("2.5 -3 1\n", FileMode.Append);
+            AssertShows("2.50g -3.00g 1.00g 2500 1000 3000", form);
             Harness.Stop(form);
         }
 
@@ -159,10 +150,20 @@ namespace Accelerometer.Tests
             Harness.Reset("0.5 -1 0.25", false);
             Environment.SetEnvironmentVariable("ACC_SENSOR_FILE", null);
             Main_Form form = Open("");
-            Label az = Harness.Get<Label>(form, "AZ");
-            Assert.True(Harness.PumpUntil(() => az.Text == "0.00g", 3000));
-            Assert.Equal(2000, Harness.Get<ProgressBar>(form, "barra_V_Z").Value);
+            AssertShows("0.00g 0.00g 0.00g 2000 2000 2000", form);
             Harness.Stop(form);
+        }
+
+        /// <summary>
+        /// Waits until the accelerometer tab's labels and bars, X, Y and Z, read as expected. The
+        /// timer's thread sets them one after another, so all six are waited for.
+        /// </summary>
+        private static void AssertShows(string expected, Main_Form form)
+        {
+            Func<string> shown = () => string.Join(" ", Harness.Get<Label>(form, "AX").Text, Harness.Get<Label>(form, "AY").Text, Harness.Get<Label>(form, "AZ").Text,
+                Harness.Get<ProgressBar>(form, "barra_V_X").Value, Harness.Get<ProgressBar>(form, "barra_V_Y").Value, Harness.Get<ProgressBar>(form, "barra_V_Z").Value);
+            Harness.PumpUntil(() => shown() == expected, 3000);
+            Assert.Equal(expected, shown());
         }
 
         [Fact]

@@ -31,7 +31,7 @@ namespace Accelerometer.Tests
             screen.Change_Orientation(0);
             Main_Form form = new Main_Form();
             Assert.True(Harness.PumpUntil(() => screen.Get_Scr_Orientation() == 90, 5000));
-            File.AppendAllText(Harness.SensorFile, "0 1 0\n");
+            Harness.WriteSensor("0 1 0\n", FileMode.Append);
             Assert.True(Harness.PumpUntil(() => screen.Get_Scr_Orientation() == 180, 5000));
             Harness.Stop(form);
         }

@@ -16,13 +16,18 @@ namespace Windows7.Sensors.Sensors
 
         /// <summary>
         /// The last non-empty line split on white space, or null while the file cannot be read.
+        /// The file is shared for reading, writing and deleting, as a device's file is, so that a
+        /// writer that shares it too is never refused while it is read.
         /// </summary>
         public static string[] ReadLastLine()
         {
             try
             {
-                string line = File.ReadAllLines(Path).LastOrDefault(l => l.Trim().Length > 0);
-                return line == null ? null : line.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);
+                using (StreamReader reader = new StreamReader(new FileStream(Path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite | FileShare.Delete)))
+                {
+                    string line = reader.ReadToEnd().Split('\r', '\n').LastOrDefault(l => l.Trim().Length > 0);
+                    return line == null ? null : line.Split((char[])null, System.StringSplitOptions.RemoveEmptyEntries);
+                }
             }
             catch (System.Exception)
             {
