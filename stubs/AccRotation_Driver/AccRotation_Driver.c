@@ -50,10 +50,18 @@ void Screen_Rotation_90(void) { rotate(1); }
 void Screen_Rotation_180(void) { rotate(2); }
 void Screen_Rotation_270(void) { rotate(3); }
 
+/*
+ * As the Windows call: it fails unless the caller has set dmSize. Only ENUM_CURRENT_SETTINGS (-1)
+ * reports the orientation; a mode index (the stand-in display lists one mode, index 0) fills only
+ * a mode's size and rate fields, which this stand-in does not keep.
+ */
 int EnumDisplaySettings(const char *device_name, int mode_num, struct devmode_head *dev_mode)
 {
-    dev_mode->dmDisplayOrientation = display_orientation;
-    return 1;
+    if (dev_mode->dmSize < (short)sizeof(struct devmode_head))
+        return 0;
+    if (mode_num == -1)
+        dev_mode->dmDisplayOrientation = display_orientation;
+    return mode_num == -1 || mode_num == 0;
 }
 
 /* As for a message that no window handles. */

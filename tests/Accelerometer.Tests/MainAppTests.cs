@@ -137,10 +137,13 @@ namespace Accelerometer.Tests
         {
             Harness.Reset("0.5 -1 0.25", false);
             Main_Form form = Open("");
+            bool offThread = false;
+            Harness.Get<Label>(form, "AX").TextChanged += (sender, e) => offThread |= form.InvokeRequired;
             AssertShows("0.50g -1.00g 0.25g 2500 1000 2250", form);
 
             Harness.WriteSensor("2.5 -3 1\n", FileMode.Append);
             AssertShows("2.50g -3.00g 1.00g 2500 1000 3000", form);
+            Assert.False(offThread);
             Harness.Stop(form);
         }
 
@@ -156,7 +159,7 @@ namespace Accelerometer.Tests
 
         /// <summary>
         /// Waits until the accelerometer tab's labels and bars, X, Y and Z, read as expected. The
-        /// timer's thread sets them one after another, so all six are waited for.
+        /// timer sets them one after another, so all six are waited for.
         /// </summary>
         private static void AssertShows(string expected, Main_Form form)
         {
@@ -198,6 +201,14 @@ namespace Accelerometer.Tests
                     Assert.NotEqual("Accelerometer Settings", form.Text);
                     Assert.Equal(-1, (form.Text + Harness.Get<Button>(form, "B_Gen_Cancel").Text).IndexOfAny(new[] { '?', '\uFFFD' }));
                     Harness.Stop(form);
+                }
+                foreach (string culture in new[] { "zh-TW", "zh-HK", "zh-MO" })
+                {
+                    Thread.CurrentThread.CurrentCulture = new CultureInfo(culture);
+                    form = Open("");
+                    Assert.Equal("加速度計設定", form.Text);
+                    Harness.Stop(form);
+                    Assert.Equal("ChineseT", new PopUpApp_Acc.Languages().Get_Language_Selected());
                 }
             }
             finally

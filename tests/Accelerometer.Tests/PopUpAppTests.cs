@@ -33,6 +33,8 @@ namespace Accelerometer.Tests
             Assert.True(Harness.PumpUntil(() => screen.Get_Scr_Orientation() == 90, 5000));
             Harness.WriteSensor("0 1 0\n", FileMode.Append);
             Assert.True(Harness.PumpUntil(() => screen.Get_Scr_Orientation() == 180, 5000));
+            Harness.WriteSensor("0 -1 0\n", FileMode.Append);
+            Assert.True(Harness.PumpUntil(() => screen.Get_Scr_Orientation() == 0, 5000));
             Harness.Stop(form);
         }
 

@@ -106,13 +106,13 @@ namespace MainApp_Acc
                 case 1026:
                     Language_Selected = "Bulgarian";
                     break;
-                // Every identifier here with language part 4 maps to the simplified name, except
-                // the neutral traditional culture further down.
+                // Identifiers with language part 4 map to the simplified name where the simplified
+                // script is used, and to the traditional name in Taiwan, Hong Kong and Macao.
                 case 3076:
-                    Language_Selected = "ChineseS";
+                    Language_Selected = "ChineseT";
                     break;
                 case 5124:
-                    Language_Selected = "ChineseS";
+                    Language_Selected = "ChineseT";
                     break;
                 case 2052:
                     Language_Selected = "ChineseS";
@@ -124,10 +124,9 @@ namespace MainApp_Acc
                     Language_Selected = "ChineseS";
                     break;
                 case 1028:
-                    Language_Selected = "ChineseS";
+                    Language_Selected = "ChineseT";
                     break;
-                // 31748 is 0x7C04, the neutral traditional Chinese culture. This is the only value
-                // that yields the traditional name.
+                // 31748 is 0x7C04, the neutral traditional Chinese culture.
                 case 31748:
                     Language_Selected = "ChineseT";
                     break;

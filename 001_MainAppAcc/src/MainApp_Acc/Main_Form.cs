@@ -261,12 +261,15 @@ namespace MainApp_Acc
                 // message 27.
                 MessageBox.Show(Messaggi[27], "", MessageBoxButtons.OK);
                 this.Close();
+                return;
             }
 
             //--------------------------------------------------------------------------------------------
             // Startup timer
             //--------------------------------------------------------------------------------------------
             aTimer.Elapsed += new ElapsedEventHandler(OnTimedEvent);
+            // The ticks run on the form's thread, which alone may touch the controls.
+            aTimer.SynchronizingObject = this;
             // Polls at about three updates a second regardless of how often the sensor reports.
             aTimer.Interval = 330;            
             aTimer.Enabled = true;

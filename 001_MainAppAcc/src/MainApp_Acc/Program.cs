@@ -20,10 +20,20 @@ namespace MainApp_Acc
                 foreach (Process process2 in Process.GetProcesses())
                 {
                     // Matching is by name prefix, so any process whose name begins with this text
-                    // is also closed, while this one is spared by its Id.
-                    if (process2.ProcessName.StartsWith("MainApp_Acc") && (process2.Id != currentProcess.Id))
+                    // is also closed, while this one is spared by its Id. A process that ends on
+                    // the way, or that this user may not end, is passed over.
+                    try
                     {
-                        process2.Kill();
+                        if (process2.ProcessName.StartsWith("MainApp_Acc") && (process2.Id != currentProcess.Id))
+                        {
+                            process2.Kill();
+                        }
+                    }
+                    catch (InvalidOperationException)
+                    {
+                    }
+                    catch (System.ComponentModel.Win32Exception)
+                    {
                     }
                 }
             }

@@ -124,8 +124,8 @@ namespace PopUpApp_Acc
             RegistryKey KeyS = Registry.CurrentUser;
             KeyS = KeyS.OpenSubKey("Software\\DalbeRio\\Magneto");
             object Abilitazione = KeyS.GetValue("Display_Enable");
-            Enable = Abilitazione.ToString();
             KeyS.Close();
+            Enable = Abilitazione.ToString();
 
             if (Enable == "Enable") return true;
             else return false;
@@ -147,8 +147,8 @@ namespace PopUpApp_Acc
                     if (Acc_Or != Scr_Or)
                     {
                         // The counter advances only on samples where the orientations differ; with
-                        // Sample = 3 the fourth differing sample rotates the screen and resets the
-                        // counter.
+                        // Sample = 3 the fourth differing sample in a row rotates the screen and
+                        // resets the counter.
                         if (Sample_To_Wait == Sample)
                         {
                             Change_Orientation(Acc_Or);
@@ -158,6 +158,10 @@ namespace PopUpApp_Acc
                         {
                             Sample_To_Wait++;
                         }
+                    }
+                    else
+                    {
+                        Sample_To_Wait = 0;
                     }
                 }
 
@@ -355,12 +359,13 @@ namespace PopUpApp_Acc
         /// </summary>
         public int Get_Scr_Orientation()
         {
-            int iOrientation = 0;
+            const int ENUM_CURRENT_SETTINGS = -1;
 
             DEVMODE devMode = default(DEVMODE);
-            // Mode index 0 is passed here; the return value is ignored, so a failed call leaves
-            // the default orientation, which reads as 0.
-            EnumDisplaySettings(null, iOrientation, ref devMode);
+            devMode.dmSize = (short)Marshal.SizeOf(typeof(DEVMODE));
+            // The current settings are asked for; the return value is ignored, so a failed call
+            // leaves the default orientation, which reads as 0.
+            EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref devMode);
 
             // Matches on enum names as text; a name not listed gives -1, which never equals an
             // accelerometer orientation.

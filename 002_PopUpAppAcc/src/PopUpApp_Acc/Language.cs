@@ -66,16 +66,15 @@ namespace PopUpApp_Acc
                     break;
 
                 //Chinese
-                //*Simplified *Taiwan *China *Hong Kong SAR *Singapore
-                case 5124: case 3076: case 4100: case 2052: case 1028: case 4:
+                //*Simplified *China *Singapore
+                case 4100: case 2052: case 4:
 
-                    // Simplified and regional Chinese LCIDs, including Taiwan and Hong Kong, all
-                    // map to "ChineseS"; only 31748 maps to "ChineseT".
                     Language_Selected = "ChineseS";
                     break;
 
                 //Chinese Traditional
-                case 31748:
+                //*Traditional *Taiwan *Hong Kong SAR *Macao SAR
+                case 31748: case 1028: case 3076: case 5124:
 
                     // The returned strings act as keys elsewhere, so renaming one here requires
                     // renaming its consumer too.

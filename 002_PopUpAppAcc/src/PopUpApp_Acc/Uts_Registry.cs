@@ -18,8 +18,8 @@ namespace PopUpApp_Acc
             // GetValue; both cases throw on the next dereference.
             KeyS = KeyS.OpenSubKey(Subkey);
             object Tipo = KeyS.GetValue(Key);
-            string Tp = Tipo.ToString();
             KeyS.Close();
+            string Tp = Tipo.ToString();
             if ((string)Tp == Valore) return true;
             else return false;
         }
@@ -32,8 +32,8 @@ namespace PopUpApp_Acc
             RegistryKey KeyS = KeyR;
             KeyS = KeyS.OpenSubKey(Subkey);
             object ValI = KeyS.GetValue(Key);
-            string Tp = ValI.ToString();
             KeyS.Close();
+            string Tp = ValI.ToString();
 
             return Tp;
         }
