@@ -15,9 +15,6 @@ namespace MainApp_Acc
         {
             CultureInfo oCultureInfo;
             oCultureInfo = CultureInfo.CurrentCulture;
-            CultureInfo[] ci;
-            // This result is not read anywhere below.
-            ci = CultureInfo.GetCultures(CultureTypes.UserCustomCulture);
 
             // An LCID packs a language ID in the low 10 bits and a sublanguage in the bits above
             // it. For example, 1033 is 0x0409: sublanguage 1 shifted left by 10, plus language 9,
@@ -404,9 +401,7 @@ namespace MainApp_Acc
         /// </summary>
         public int Get_Language_ANSI()
         {
-            int ANSICodePage = CultureInfo.CurrentCulture.TextInfo.ANSICodePage;  
-
-            return ANSICodePage;
+            return CultureInfo.CurrentCulture.TextInfo.ANSICodePage;
         }
     }
 }

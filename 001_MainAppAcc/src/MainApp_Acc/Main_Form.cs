@@ -156,7 +156,6 @@ namespace MainApp_Acc
             int count = 0;
             Stream mystream;
             Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string line = string.Empty;
             StreamReader myStreamReader;
 
             try
@@ -164,8 +163,7 @@ namespace MainApp_Acc
                 // The resource name is the assembly name + ".Languages." + the selected language +
                 // ".txt". Each line becomes one message, numbered from 0, and the array holds 30
                 // lines. Any index with no line stays null.
-                mystream = myAssembly.GetManifestResourceStream(myAssembly.GetName().Name.ToString() + ".Languages." + Lang_Sel.Get_Language_Selected() + ".txt");
-                Lang_Sel.Get_Language_ANSI();
+                mystream = myAssembly.GetManifestResourceStream(myAssembly.GetName().Name + ".Languages." + Lang_Sel.Get_Language_Selected() + ".txt");
                 myStreamReader = new System.IO.StreamReader(mystream, System.Text.Encoding.GetEncoding(Lang_Sel.Get_Language_ANSI()));
                 while (myStreamReader.Peek() != -1)
                 {

@@ -120,12 +120,10 @@ namespace PopUpApp_Acc
         /// </summary>
         public bool Check_ScreenRotation_In_Registry()
         {
-            string Enable = "";
-            RegistryKey KeyS = Registry.CurrentUser;
-            KeyS = KeyS.OpenSubKey("Software\\DalbeRio\\Magneto");
+            RegistryKey KeyS = Registry.CurrentUser.OpenSubKey("Software\\DalbeRio\\Magneto");
             object Abilitazione = KeyS.GetValue("Display_Enable");
             KeyS.Close();
-            Enable = Abilitazione.ToString();
+            string Enable = Abilitazione.ToString();
 
             if (Enable == "Enable") return true;
             else return false;
@@ -367,17 +365,16 @@ namespace PopUpApp_Acc
             // leaves the default orientation, which reads as 0.
             EnumDisplaySettings(null, ENUM_CURRENT_SETTINGS, ref devMode);
 
-            // Matches on enum names as text; a name not listed gives -1, which never equals an
-            // accelerometer orientation.
-            switch (Convert.ToString(devMode.dmDisplayOrientation))
+            // A value not listed gives -1, which never equals an accelerometer orientation.
+            switch (devMode.dmDisplayOrientation)
             {
-                case "Angle0":
+                case ScreenOrientation.Angle0:
                     return 0;
-                case "Angle270":
+                case ScreenOrientation.Angle270:
                     return 270;
-                case "Angle180":
+                case ScreenOrientation.Angle180:
                     return 180;
-                case "Angle90":
+                case ScreenOrientation.Angle90:
                     return 90;
                 default:
                     return -1;

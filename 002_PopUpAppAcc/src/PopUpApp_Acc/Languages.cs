@@ -17,9 +17,6 @@ namespace PopUpApp_Acc
         /// </summary>
         public string Get_Language_Selected()
         {
-            // List all the language
-            CultureInfo.GetCultures(CultureTypes.UserCustomCulture);
-            
             // Get Actual Language ID Selected
             int ID_Language = CultureInfo.CurrentCulture.LCID;
 

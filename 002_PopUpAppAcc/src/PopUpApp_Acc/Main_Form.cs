@@ -7,7 +7,6 @@ using Microsoft.Win32;
 using System.IO;
 using Windows7.Sensors;
 using Windows7.Sensors.Sensors.Motion;
-using Windows7.Sensors;
 
 namespace PopUpApp_Acc
 {
@@ -93,13 +92,12 @@ namespace PopUpApp_Acc
             int i = 0;
             Stream myStream;
             System.Reflection.Assembly myAssembly = System.Reflection.Assembly.GetExecutingAssembly();
-            string textFromFile = string.Empty;
 
             try
             {
                 // The resource name is the assembly name plus ".Languages.", the selected language
                 // and ".txt".
-                myStream = myAssembly.GetManifestResourceStream(myAssembly.GetName().Name.ToString() + ".Languages." + Lang_Sel.Get_Language_Selected() + ".txt");
+                myStream = myAssembly.GetManifestResourceStream(myAssembly.GetName().Name + ".Languages." + Lang_Sel.Get_Language_Selected() + ".txt");
 
                 StreamReader sr = new StreamReader(myStream, System.Text.Encoding.UTF8);
 

@@ -13,14 +13,13 @@ namespace PopUpApp_Acc
         /// </summary>
         public bool Registry_Check(RegistryKey KeyR, string Subkey, string Key, string Valore)
         {
-            RegistryKey KeyS = KeyR;
             // OpenSubKey returns null for a missing subkey, and a missing value gives null from
             // GetValue; both cases throw on the next dereference.
-            KeyS = KeyS.OpenSubKey(Subkey);
+            RegistryKey KeyS = KeyR.OpenSubKey(Subkey);
             object Tipo = KeyS.GetValue(Key);
             KeyS.Close();
             string Tp = Tipo.ToString();
-            if ((string)Tp == Valore) return true;
+            if (Tp == Valore) return true;
             else return false;
         }
 
@@ -29,8 +28,7 @@ namespace PopUpApp_Acc
         /// </summary>
         public string Registry_Get(RegistryKey KeyR, string Subkey, string Key, string Valore)
         {
-            RegistryKey KeyS = KeyR;
-            KeyS = KeyS.OpenSubKey(Subkey);
+            RegistryKey KeyS = KeyR.OpenSubKey(Subkey);
             object ValI = KeyS.GetValue(Key);
             KeyS.Close();
             string Tp = ValI.ToString();
@@ -40,10 +38,9 @@ namespace PopUpApp_Acc
 
         public void Registry_Set(RegistryKey KeyR, string Subkey, string Key, string Valore)
         {
-            RegistryKey KeyS = KeyR;
             // CreateSubKey opens the subkey if it exists or creates it, and the value is always
             // written as a string.
-            KeyS = KeyS.CreateSubKey(Subkey);
+            RegistryKey KeyS = KeyR.CreateSubKey(Subkey);
             KeyS.SetValue(Key, Valore);
             KeyS.Close();
         }
