@@ -351,29 +351,29 @@ namespace MainApp_Acc
             // Maps g to the bar scale of 0 to 4000, where 2000 is 0 g. For example, -2 g gives 0,
             // 1 g gives 3000 and 2.5 g gives 4500, which is past the designer Maximum of 4000. The
             // cast truncates toward zero, so -2.0004 g gives (int)-0.4 = 0.
-            int Deg_X = (int)((fXAccel * 1000) + 2000);
-            int Deg_Y = (int)((fYAccel * 1000) + 2000);
-            int Deg_Z = (int)((fZAccel * 1000) + 2000);
+            int Bar_X = (int)((fXAccel * 1000) + 2000);
+            int Bar_Y = (int)((fYAccel * 1000) + 2000);
+            int Bar_Z = (int)((fZAccel * 1000) + 2000);
 
             // Each axis is set in its own try so that a value the bar rejects skips only that
             // axis.
             try
             {
-                barra_V_X.Value = Deg_X;
+                barra_V_X.Value = Bar_X;
             }
             catch {
             }
 
             try
             {
-                barra_V_Y.Value = Deg_Y;
+                barra_V_Y.Value = Bar_Y;
             }
             catch {
             }
 
             try
             {
-                barra_V_Z.Value = Deg_Z;
+                barra_V_Z.Value = Bar_Z;
             }
             catch {
             }

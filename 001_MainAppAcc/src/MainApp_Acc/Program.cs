@@ -17,16 +17,16 @@ namespace MainApp_Acc
             Process currentProcess = Process.GetCurrentProcess();
             if (processes.Length >= 2)
             {
-                foreach (Process process2 in Process.GetProcesses())
+                foreach (Process process in Process.GetProcesses())
                 {
                     // Matching is by name prefix, so any process whose name begins with this text
                     // is also closed, while this one is spared by its Id. A process that ends on
                     // the way, or that this user may not end, is passed over.
                     try
                     {
-                        if (process2.ProcessName.StartsWith("MainApp_Acc") && (process2.Id != currentProcess.Id))
+                        if (process.ProcessName.StartsWith("MainApp_Acc") && (process.Id != currentProcess.Id))
                         {
-                            process2.Kill();
+                            process.Kill();
                         }
                     }
                     catch (InvalidOperationException)

@@ -155,7 +155,7 @@ namespace PopUpApp_Acc
         }
 
         //---------------------------------------------------------------------------------
-        //  OnTimedEvent:  stardard routines
+        //  OnTimedEvent:  standard routines
         //---------------------------------------------------------------------------------
         private void OnTimedEvent(object source, ElapsedEventArgs e)
         {
